@@ -12,15 +12,15 @@ namespace Ixvera.Dvcprx.firewallRules
         /// </summary>
         private IServerSession mCosServerSession;
         private IFirewall mFirewallControl;
-        private FirewallRuleList mFirewall;
+        private FirewallRuleList mFirewallRuleList;
         private List<KeyValuePair<FirewallRule,bool>> mRuleList;
 
         public CosClient()
         {
-            mFirewall = new FirewallRuleList();
+            mFirewallRuleList = new FirewallRuleList();
             // Taken once at construction; the list order is the order ConfigureFirewallRules sees
             // the rules.
-            mRuleList = mFirewall.getRuleList();
+            mRuleList = mFirewallRuleList.getRuleList();
         }
 
         public void onConnect()
@@ -42,7 +42,7 @@ namespace Ixvera.Dvcprx.firewallRules
         {
             mFirewallControl = null;
             mCosServerSession.UnregisterClient();
-            mFirewall = null;
+            mFirewallRuleList = null;
         }
     }
 }

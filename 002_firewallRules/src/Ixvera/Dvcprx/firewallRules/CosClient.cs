@@ -8,7 +8,7 @@ namespace Ixvera.Dvcprx.firewallRules
     {
         IServerSession mCosServerSession;
         IFirewall mFirewallControl;
-        FirewallRuleList mFirewall;
+        FirewallRuleList mFirewallRuleList;
         List<KeyValuePair<FirewallRule, bool>> mRuleList;
         /// <summary>
         /// The rule list is captured once at construction, so edits to FirewallRuleList only take
@@ -16,8 +16,8 @@ namespace Ixvera.Dvcprx.firewallRules
         /// </summary>
         public CosClient()
         {
-            mFirewall = new FirewallRuleList();
-            mRuleList = mFirewall.getRuleList();
+            mFirewallRuleList = new FirewallRuleList();
+            mRuleList = mFirewallRuleList.getRuleList();
         }
         public void onConnect()
         {
@@ -35,7 +35,7 @@ namespace Ixvera.Dvcprx.firewallRules
             mFirewallControl = null;
             // Assumes onConnect obtained a session; called without one, this throws.
             mCosServerSession.UnregisterClient();
-            mFirewall = null;
+            mFirewallRuleList = null;
         }
     }
 }
