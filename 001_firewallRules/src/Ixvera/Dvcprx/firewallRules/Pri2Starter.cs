@@ -4,7 +4,7 @@ using Ixvera.IFace.Cosi;
 
 namespace Ixvera.Dvcprx.firewallRules
 {
-    public class Pri2Starter : Ixvera.IFace.Pri2.Module
+    public class Pri2Starter : Module
     {       
         private CosClient mCosClient;
 

@@ -21,8 +21,8 @@ namespace Ixvera.Dvcprx.firewallRules
         }
         public void onConnect()
         {
-            ICos mCosObject = Ixvera.IFace.Cosi.CosConnector.Connect();
-            mCosServerSession = mCosObject?.RegisterClient("DvcPrx firewall configurator");
+            ICos cos = CosConnector.Connect();
+            mCosServerSession = cos?.RegisterClient("DvcPrx firewall configurator");
             // Dus.Assert checks rather than throws here; the null-conditional calls keep a missing
             // session or control from raising before the assert reports it.
             Dus.Assert(mCosServerSession != null, "Invalid Cos Session");
